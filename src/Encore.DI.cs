@@ -19,9 +19,10 @@ namespace Encore.DI
 	public static class DIContext
 	{
 		/// <summary>
-		/// Shared by all callers and not synchronized, so concurrent Initialize calls can race.
+		/// Shared by all callers; Initialize replaces it and its file name under _lock.
 		/// </summary>
 		static IApplicationContext _ctx;
+		static readonly object _lock = new object();
 		/// <summary>
 		/// remeber the name of configuration file, for comparing in future, and determine, 
 		/// if context is reloaded or just remains same
@@ -47,13 +48,14 @@ namespace Encore.DI
 			// Rebuilds only when nothing is loaded or the file name differs by exact,
 			// case-sensitive string comparison, so the same path spelled differently still causes
 			// a full reload.
-			if (_ctx == null || configFile != _confiFileName)
-			{
-				// If construction throws, the exception propagates and the previous context and
-				// file name stay as they were.
-				_ctx = new XmlApplicationContext(configFile);
-				_confiFileName = configFile;
-			}
+			lock (_lock)
+				if (_ctx == null || configFile != _confiFileName)
+				{
+					// If construction throws, the exception propagates and the previous context and
+					// file name stay as they were.
+					_ctx = new XmlApplicationContext(configFile);
+					_confiFileName = configFile;
+				}
 			// After a successful construction the context is set, so this path only returns true;
 			// failures surface as exceptions.
 			if (_ctx == null)
